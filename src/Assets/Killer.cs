@@ -1,0 +1,7 @@
+using UnityEngine;
+public
+class Destroy : MonoBehaviour{
+	public void OnTriggerEnter (Collider tubes) {
+		Destroy(tubes.gameObject);
+	}
+}

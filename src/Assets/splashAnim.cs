@@ -1,0 +1,11 @@
+using UnityEngine;
+public
+class splashAnim : MonoBehaviour{
+	
+	public void Start () {
+		this.animation.Play("splash");
+	}	
+	public void Update () {
+	 
+	}
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+using System.Collections;
+public
+class stopp : MonoBehaviour{
+	public tk2dSpriteAnimator player;
+public void start()
+{
+		player.Play("New Clip");
+}
+	public void Update () {
+		StartCoroutine(wait());
+		PlayerPrefs.SetString("playy", "false");
+	}
+	public void OnTriggerEnter(Collider fly){
+		if (fly.gameObject.tag == "Player") {
+		 Debug.Log("trggg");
+		 player.Play("slow2");
+		 
+		 }
+		 
+		}
+		public IEnumerator wait (){
+			 yield return new WaitForSeconds(7);
+			 Application.LoadLevel("Flappy");
+			 }
+}
