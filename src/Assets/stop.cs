@@ -3,7 +3,7 @@ using System.Collections;
 public
 class stopp : MonoBehaviour{
 	public tk2dSpriteAnimator player;
-public void start()
+public void Start()
 {
 		player.Play("New Clip");
 }
