@@ -337,6 +337,9 @@ public class GameTests
 		Engine.Frame(1);
 		Assert.Equal("Flappy", Application.loadedLevelName);
 		Assert.Equal("false", PlayerPrefs.GetString("playy"));
+		Application.LoadLevel("intro");
+		Engine.Frame(7);
+		Assert.Equal("intro", Application.loadedLevelName);
 	}
 
 	[Fact]

@@ -6,9 +6,9 @@ class stopp : MonoBehaviour{
 public void Start()
 {
 		player.Play("New Clip");
+		StartCoroutine(wait());
 }
 	public void Update () {
-		StartCoroutine(wait());
 		PlayerPrefs.SetString("playy", "false");
 	}
 	public void OnTriggerEnter(Collider fly){
