@@ -4,11 +4,8 @@ using UnityEngine;
 public
 class scroll : MonoBehaviour {
 
-	public float scrollSpeed; 
+	public float scrollSpeed = 0.9f; 
 	
-	public scroll () {
-		scrollSpeed = 0.9f;
-	}
 		public void Start () {
 				PlayerPrefs.SetString("GameOver", "false");
 	}

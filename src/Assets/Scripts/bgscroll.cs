@@ -2,11 +2,7 @@ using UnityEngine;
  
 public 
 class scrollBg : MonoBehaviour {
-	 public float scrollspeed; 
- 	public scrollBg ()
-	 {
- 	scrollspeed=0.1f;
- 	 }
+	 public float scrollspeed = 0.1f; 
  	
  	public void Start () {
 	 
