@@ -5,9 +5,9 @@ class TreeSpawner : MonoBehaviour {
 	
 	public GameObject[] treePrefab; 
 	public Transform point;
-public IEnumerator OnTriggerEnter(Collider treetriggerr)
+public IEnumerator OnTriggerEnter(Collider treeTrigger)
 	 {
-		 	if(treetriggerr.gameObject.name== "trunk up")
+		 	if(treeTrigger.gameObject.name== "trunk up")
 			 {
 		 GameObject myobj = treePrefab[Random.Range(0,treePrefab.Length)];
 		 yield return new WaitForSeconds(0.7f);
